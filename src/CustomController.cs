@@ -1060,6 +1060,11 @@ public class CustomController : MonoBehaviour
 
 			}
 
+			if (sec < 10)
+			{
+				secString = "0" + secString;
+			}
+
 
 
 			timeText.text = minsString + " : " + secString;

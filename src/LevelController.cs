@@ -8,10 +8,15 @@ public class LevelController : MonoBehaviour {
 	public LevelManager[] levels;
 	public AudioSource audio;
 	public AudioClip OnButtonClick;
+	static LevelController kept;
 	void Start () {
 
 		// The object is kept across loads so that Next() can find it by name in the gameplay
-		// scene.
+		// scene. Each visit to level select brings a new one, so the one kept before is destroyed.
+		if (kept != null) {
+			Destroy (kept.gameObject);
+		}
+		kept = this;
 		DontDestroyOnLoad (transform.gameObject);
 
 		// A stored value of 0 means nothing has been saved yet, so level 1 starts unlocked.
@@ -29,8 +34,9 @@ public class LevelController : MonoBehaviour {
 		}
 	}
 	void Update () {
-		if (Input.GetKeyDown (KeyCode.Escape)) {
-			// Escape and Back load the scene one build index lower than the current one.
+		if (Input.GetKeyDown (KeyCode.Escape) && Application.loadedLevel > 0) {
+			// Escape and Back load the scene one build index lower than the current one; the
+			// main menu, at index 0, has none lower.
 			Application.LoadLevel (Application.loadedLevel - 1);
 		}
 	}

@@ -48,6 +48,7 @@ public class MenuTests : Play
         StartLevel(2);
         Run("key Escape");
         Assert.Equal(1, Application.loadedLevel);
+        Assert.Single(Engine.objects, o => o.name == "LevelController");
     }
 
     [Fact]
@@ -107,7 +108,7 @@ public class StageTests : Play
         Run("wait 0.1");
         Assert.Equal("01 : 59", clock.text);
         Run("wait 110");
-        Assert.Equal("00 : 9", clock.text);
+        Assert.Equal("00 : 09", clock.text);
         Assert.Equal(Color.red, clock.color);
         Assert.False(Shown("LoseDialog"));
         Run("wait 10");
