@@ -107,7 +107,6 @@ public class Hit : MonoBehaviour
 		// Resets the saved pickup stage to 0 each time the level starts.
 		PlayerPrefs.SetInt("Select", 0);
 
-		int local = PlayerPrefs.GetInt("Select");
 
 	}
 
