@@ -1,4 +1,4 @@
-// One test a job of ../shared/JOBS.md, then the branches the jobs rest on.
+// One test for each thing a player can do, then the branches those rest on.
 using System.Linq;
 using GoogleMobileAds.Api;
 using UnityEngine;
